@@ -1,0 +1,7 @@
+namespace CipherMaker
+{
+	public partial class login
+	{
+		protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+	}
+}
