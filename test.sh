@@ -39,8 +39,54 @@ post() {
 	curl -s "$url" "${args[@]}"
 }
 
+# 标准输入页面中各 id 的 value，一行一个
+boxes() {
+	local page box
+	page=$(cat)
+	for box; do
+		value $box <<< "$page"
+	done
+}
+
+# 文字 $2 的 $1 摘要（md5sum 或 sha1sum），大写
+digest() {
+	printf %s "$2" | "$1" | cut -d' ' -f1 | tr a-f A-F
+}
+
+# 文字 $1 的 MD5 大写、小写、16 位大写、16 位小写，一行一个
+md5s() {
+	local md5 lower
+	md5=$(digest md5sum "$1")
+	lower=${md5,,}
+	printf '%s\n' $md5 $lower ${md5:8:16} ${lower:8:16}
+}
+
 # login.aspx：表单
 check "login.aspx form1" 1 "$(curl -s -f $site/login.aspx | grep -c '<form[^>]*id="form1"')"
+
+# index.aspx 生成：所选长度的密码，及其 MD5（32 位、16 位，大小写）与 SHA1
+page=$(post index.aspx cipherlengthddl=16 ciphertypeddl=4 randombtn=x)
+password=$(value randomtb <<< "$page")
+check "生成 长度" 16 "${#password}"
+check "生成 摘要" "$(md5s "$password"; digest sha1sum "$password")" "$(boxes md5randomtb md5randomtblower md516randomtb md516randomtblower sha1randomtb <<< "$page")"
+
+# 类型 1 到 5 只含各自字符集的字符
+sets=('0-9' 'A-Za-z' '0-9A-Za-z' '0-9A-Za-z~*()!@#$^&+-' '0-9A-Za-z~()!@#$^&+-')
+for type in 1 2 3 4 5; do
+	password=$(post index.aspx cipherlengthddl=32 ciphertypeddl=$type randombtn=x | value randomtb)
+	check "类型 $type 字符集" 32 "$(tr -cd "${sets[type - 1]}" <<< "$password" | wc -c)"
+done
+# 类型 5 不含 *：生成二十次，* 漏网的机会约万分之二
+password=$(for i in $(seq 20); do post index.aspx cipherlengthddl=32 ciphertypeddl=5 randombtn=x | value randomtb; done)
+check "类型 5 不含 *" "" "$(tr -cd '*' <<< "$password")"
+
+# index.aspx 加密：去掉首尾空白后的 MD5（16 位）与 SHA1
+check "加密 MD516" "$(md5s 'hello world' | sed -n 3p)" "$(post index.aspx 'oldciphertb= hello world ' md5typeddl=MD516 md5btn=x | value md5ciphertb)"
+check "加密 SHA1" "$(digest sha1sum 'hello world')" "$(post index.aspx 'oldciphertb= hello world ' md5typeddl=SHA1 md5btn=x | value md5ciphertb)"
+
+# index.aspx 大小写转换
+check "转大写" "HELLO WORLD" "$(post index.aspx 'originalstringtb= Hello World ' toupperbtn=x | value convertstringtb)"
+check "转小写" "hello world" "$(post index.aspx 'originalstringtb= Hello World ' tolowerbtn=x | value convertstringtb)"
 
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]
