@@ -88,5 +88,10 @@ check "加密 SHA1" "$(digest sha1sum 'hello world')" "$(post index.aspx 'oldcip
 check "转大写" "HELLO WORLD" "$(post index.aspx 'originalstringtb= Hello World ' toupperbtn=x | value convertstringtb)"
 check "转小写" "hello world" "$(post index.aspx 'originalstringtb= Hello World ' tolowerbtn=x | value convertstringtb)"
 
+# md5/index.aspx：去掉首尾空白后的 MD5；空白原文不给结果
+md5boxes="md5randomtb md5randomtblower md516randomtb md516randomtblower"
+check "md5 页" "$(md5s 'hello world')" "$(post md5/index.aspx 'randomtb= hello world ' randombtn=x | boxes $md5boxes)"
+check "md5 页空白原文" "" "$(post md5/index.aspx 'randomtb=   ' randombtn=x | boxes $md5boxes)"
+
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]
