@@ -61,6 +61,9 @@ md5s() {
 	printf '%s\n' $md5 $lower ${md5:8:16} ${lower:8:16}
 }
 
+# 两个页面共用的 MD5 结果框
+md5boxes="md5randomtb md5randomtblower md516randomtb md516randomtblower"
+
 # login.aspx：表单
 check "login.aspx form1" 1 "$(curl -s -f $site/login.aspx | grep -c '<form[^>]*id="form1"')"
 
@@ -68,7 +71,7 @@ check "login.aspx form1" 1 "$(curl -s -f $site/login.aspx | grep -c '<form[^>]*i
 page=$(post index.aspx cipherlengthddl=16 ciphertypeddl=4 randombtn=x)
 password=$(value randomtb <<< "$page")
 check "生成 长度" 16 "${#password}"
-check "生成 摘要" "$(md5s "$password"; digest sha1sum "$password")" "$(boxes md5randomtb md5randomtblower md516randomtb md516randomtblower sha1randomtb <<< "$page")"
+check "生成 摘要" "$(md5s "$password"; digest sha1sum "$password")" "$(boxes $md5boxes sha1randomtb <<< "$page")"
 
 # 类型 1 到 5 只含各自字符集的字符
 sets=('0-9' 'A-Za-z' '0-9A-Za-z' '0-9A-Za-z~*()!@#$^&+-' '0-9A-Za-z~()!@#$^&+-')
@@ -89,7 +92,6 @@ check "转大写" "HELLO WORLD" "$(post index.aspx 'originalstringtb= Hello Worl
 check "转小写" "hello world" "$(post index.aspx 'originalstringtb= Hello World ' tolowerbtn=x | value convertstringtb)"
 
 # md5/index.aspx：去掉首尾空白后的 MD5；空白原文不给结果
-md5boxes="md5randomtb md5randomtblower md516randomtb md516randomtblower"
 check "md5 页" "$(md5s 'hello world')" "$(post md5/index.aspx 'randomtb= hello world ' randombtn=x | boxes $md5boxes)"
 check "md5 页空白原文" "" "$(post md5/index.aspx 'randomtb=   ' randombtn=x | boxes $md5boxes)"
 
