@@ -79,6 +79,18 @@ for type in 1 2 3 4 5; do
 	password=$(post index.aspx cipherlengthddl=32 ciphertypeddl=$type randombtn=x | value randomtb)
 	check "类型 $type 字符集" 32 "$(tr -cd "${sets[type - 1]}" <<< "$password" | wc -c)"
 done
+# 两人同时生成不同类型：十轮，每轮同时回发四十次类型 1 与四十次类型 2，每个密码只含本类型的字符
+page=$(curl -s $site/index.aspx)
+state=(--data-urlencode "__VIEWSTATE=$(value __VIEWSTATE <<< "$page")" --data-urlencode "__EVENTVALIDATION=$(value __EVENTVALIDATION <<< "$page")")
+count=$(for round in $(seq 10); do
+	for i in $(seq 40); do
+		for type in 1 2; do
+			curl -s $site/index.aspx "${state[@]}" -d cipherlengthddl=32 -d ciphertypeddl=$type -d randombtn=x | value randomtb | grep -x "[${sets[type - 1]}]\{32\}" &
+		done
+	done
+	wait
+done | wc -l)
+check "同时生成类型 1 与 2" 800 "$count"
 # 类型 5 不含 *：生成二十次，* 漏网的机会约万分之二
 password=$(for i in $(seq 20); do post index.aspx cipherlengthddl=32 ciphertypeddl=5 randombtn=x | value randomtb; done)
 check "类型 5 不含 *" "" "$(tr -cd '*' <<< "$password")"

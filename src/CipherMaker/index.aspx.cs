@@ -9,7 +9,7 @@ namespace CipherMaker
 {
 	public partial class index : System.Web.UI.Page
 	{
-		public static char[] code;
+		public char[] code;
 		protected void Page_Load(object sender, EventArgs e)
 		{
 
