@@ -21,7 +21,7 @@ namespace CipherMaker
 			string LetterAndCode = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz";  // 数字和字母混合验证码
 			string LetterAndCodeSpecial = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz~*-+()!@#$^&";  //数字和字母特殊混合验证码
 			string LetterAndCodeSpecialNo = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz~-+()!@#$^&";  //数字和字母特殊混合验证码,该特殊验证码用于手机端，去掉*不容易在手机上输入符号*
-			int randomtypeint = Convert.ToInt32(ciphertypeddl.SelectedItem.Value.ToString());
+			int randomtypeint = Convert.ToInt32(ciphertypeddl.SelectedItem.Value);
 			if (randomtypeint == 1)
 			{
 				code = Code.ToCharArray();
@@ -48,7 +48,7 @@ namespace CipherMaker
 			{
 				//定义一个存储字符储备值的变量
 				string getcode = string.Empty;
-				int cipherlenth = Convert.ToInt32(cipherlengthddl.SelectedItem.Value.ToString());//验证码长度
+				int cipherlenth = Convert.ToInt32(cipherlengthddl.SelectedItem.Value);//验证码长度
 				//按长度循环，每次定位一次验证码
 				for (int i = 0; i < cipherlenth; i++)
 				{
@@ -83,7 +83,7 @@ namespace CipherMaker
 			string oldstring = string.Empty;
 			string md5add = string.Empty;
 			oldstring = oldciphertb.Text.Trim();
-			string md5typestr = md5typeddl.SelectedItem.Value.ToString();
+			string md5typestr = md5typeddl.SelectedItem.Value;
 			if (md5typestr == "MD516")
 			{
 				md5add = FormsAuthentication.HashPasswordForStoringInConfigFile(oldstring, "MD5").Substring(8, 16);
