@@ -48,9 +48,9 @@ namespace CipherMaker
 			{
 				//定义一个存储字符储备值的变量
 				string getcode = string.Empty;
-				int cipherlenth = Convert.ToInt32(cipherlengthddl.SelectedItem.Value);//验证码长度
+				int cipherlength = Convert.ToInt32(cipherlengthddl.SelectedItem.Value);//验证码长度
 				//按长度循环，每次定位一次验证码
-				for (int i = 0; i < cipherlenth; i++)
+				for (int i = 0; i < cipherlength; i++)
 				{
 					//随机定位一个验证码的字符储备，并将其储存
 					getcode = getcode + code[NextIndex(rd, code.Length)];
